@@ -1,0 +1,8 @@
+namespace Telemetry.BL.Updater
+{
+    public interface IUpdater
+    {
+        void UpdateAndRun();
+        void CleanupTempData();
+    }
+}
