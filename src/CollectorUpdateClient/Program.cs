@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading;
 
-using System.Security.Cryptography;
 using System.Configuration;
 using System.Diagnostics;
 
@@ -46,7 +45,7 @@ namespace Telemetry.Clients.CollectorUpdateClient
 
             // check update
             //   Читаем из конфига
-            string serviceUri = System.Configuration.ConfigurationManager.AppSettings.Get("CollectorUpdateServiceUri");
+            string serviceUri = ConfigurationManager.AppSettings.Get("CollectorUpdateServiceUri");
             if (serviceUri == null)
             {
                 Console.WriteLine("Failed to read service uri from app.config");
